@@ -42,20 +42,22 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 				{
 					if (context.Instance is Control)
 					{
-						LayerEditorWindow window = new LayerEditorWindow(value as List<IBaseDesignLayer>, context.Instance as Control);
-						if (window != null && DialogResult.OK == service.ShowDialog(window))
+						using (LayerEditorWindow window = new LayerEditorWindow(value as List<IBaseDesignLayer>, context.Instance as Control))
 						{
-							Control control = context.Instance as Control;
-							if (control != null)
+							if (window != null && DialogResult.OK == service.ShowDialog(window))
 							{
-								// The region is cleared and the control repainted, so that layers
-								// that set a region in InitUI do not leave their old shape behind.
-								control.Region = null;
-								control.Invalidate();
+								Control control = context.Instance as Control;
+								if (control != null)
+								{
+									// The region is cleared and the control repainted, so that layers
+									// that set a region in InitUI do not leave their old shape behind.
+									control.Region = null;
+									control.Invalidate();
+								}
+								// The returned list is the preview's list, which becomes the property's new
+								// value. It is read before the using block disposes the window and its preview.
+								return window.SelectLayerList;
 							}
-							// The returned list is the preview's list, which becomes the
-							// property's new value.
-							return window.SelectLayerList;
 						}
 					}
 				}

@@ -62,12 +62,13 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 
 
 		/// <summary>
-		/// The old preview is removed before a new one is built, so only one preview sits in the
-		/// window at a time.
+		/// The old preview is removed and disposed before a new one is built, so only one preview
+		/// sits in the window at a time.
 		/// </summary>
 		private void CreatePreview(Type type, Control control)
 		{
 			Controls.Remove(_previewControl);
+			_previewControl?.Dispose();
 			// 型情報からインスタンスを作ってコントロールを動的に追加する
 			if (Activator.CreateInstance(type) is Form)
 			{

@@ -44,8 +44,10 @@ namespace LayerInterface.Tests
 			Assert.True(container.RemoveLayer("FrameLayer"));
 			Assert.False(container.RemoveLayer((IBaseDesignLayer)null));
 			Assert.True(container.RemoveLayer(diagonal));
+			Assert.True(container.AddLayer(new FrameLayer(), panel));
 
-			Assert.Equal(new[] { "RoundLayer" }, container.LayerList.Select(layer => layer.LayerName));
+			Assert.Equal(new[] { "RoundLayer", "FrameLayer" }, container.LayerList.Select(layer => layer.LayerName));
+			Assert.Equal(new[] { 0, 1 }, container.LayerList.Select(layer => layer.LayerZOrder));
 		}
 
 		[Fact]

@@ -81,8 +81,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 			return false;
 		}
 		/// <summary>
-		/// The match is by name, but removal is by reference, so it takes effect only when the same
-		/// instance is in the list.
+		/// The match is by name, and the listed layer with that name is removed.
 		/// </summary>
 		public bool RemoveLayer(IBaseDesignLayer layer)
 		{
@@ -92,7 +91,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 				{
 					if (item.LayerName.Equals(layer.LayerName))
 					{
-						_layerList.Remove(layer);
+						_layerList.Remove(item);
 						ResetZOreder();
 						return true;
 					}
@@ -154,6 +153,11 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		private void ResetZOreder()
 		{
 			_layerList.Sort(CompareCond);
+			// The z-orders are renumbered, so that after a removal they stay equal to the list index.
+			for (int i = 0; i < _layerList.Count; i++)
+			{
+				_layerList[i].LayerZOrder = i;
+			}
 		}
 
 		private int CompareCond(IBaseDesignLayer layer1, IBaseDesignLayer layer2)
