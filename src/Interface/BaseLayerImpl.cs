@@ -14,10 +14,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		/// The z-order is the drawing position. LayerContainer keeps it equal to the list index,
 		/// starting at 0.
 		/// </summary>
-		private int _layerZOreder;
+		private int _layerZOrder;
 		private readonly string _layerName;
 		private readonly string _layerFullName;
-		private string _groupeName;
+		private string _groupName;
 
 		private bool _enableLayer = true;
 
@@ -29,8 +29,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		/// </summary>
 		public BaseLayerImpl()
 		{
-			_layerName = GetType().Name; ;
-			_layerFullName = GetType().FullName; ;
+			_layerName = GetType().Name;
+			_layerFullName = GetType().FullName;
 		}
 		protected abstract void InitUI(Control control);
 		protected abstract void PaintUI(Graphics graphics, Control control);
@@ -57,22 +57,22 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		{
 			get
 			{
-				return _layerZOreder;
+				return _layerZOrder;
 			}
 			set
 			{
-				_layerZOreder = value;
+				_layerZOrder = value;
 			}
 		}
 		string IBaseDesignLayer.GroupName
 		{
 			get
 			{
-				return _groupeName;
+				return _groupName;
 			}
 			set
 			{
-				_groupeName = value;
+				_groupName = value;
 			}
 		}
 		bool IBaseDesignLayer.EnableLayer

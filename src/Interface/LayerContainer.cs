@@ -74,7 +74,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 				if (item.LayerName.Equals(layerName))
 				{
 					_layerList.Remove(item);
-					ResetZOreder();
+					ResetZOrder();
 					return true;
 				}
 			}
@@ -92,7 +92,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 					if (item.LayerName.Equals(layer.LayerName))
 					{
 						_layerList.Remove(item);
-						ResetZOreder();
+						ResetZOrder();
 						return true;
 					}
 				}
@@ -140,19 +140,17 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 				}
 				index2++;
 			}
-			{
-				// Zオーダーの入れ替え
-				int swap = _layerList[index1].LayerZOrder;
-				_layerList[index1].LayerZOrder = _layerList[index2].LayerZOrder;
-				_layerList[index2].LayerZOrder = swap;
-				ResetZOreder();
-				return true;
-			}
+			// Zオーダーの入れ替え
+			int swap = _layerList[index1].LayerZOrder;
+			_layerList[index1].LayerZOrder = _layerList[index2].LayerZOrder;
+			_layerList[index2].LayerZOrder = swap;
+			ResetZOrder();
+			return true;
 		}
 
-		private void ResetZOreder()
+		private void ResetZOrder()
 		{
-			_layerList.Sort(CompareCond);
+			_layerList.Sort(CompareZOrder);
 			// The z-orders are renumbered, so that after a removal they stay equal to the list index.
 			for (int i = 0; i < _layerList.Count; i++)
 			{
@@ -160,7 +158,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 			}
 		}
 
-		private int CompareCond(IBaseDesignLayer layer1, IBaseDesignLayer layer2)
+		private int CompareZOrder(IBaseDesignLayer layer1, IBaseDesignLayer layer2)
 		{
 			// Sorting by ascending z-order keeps the list index equal to the drawing order.
 			return layer1.LayerZOrder - layer2.LayerZOrder;
