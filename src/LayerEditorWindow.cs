@@ -16,7 +16,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 		/// it, never on the control on the design surface.
 		/// </summary>
 		private Control _previewControl;
-		private LayerContainer _layerTypeList;
+		private LayerContainer _selectableLayerList;
 		private readonly Control _previewTargetControl;
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 		public LayerEditorWindow(List<IBaseDesignLayer> value,Control control)
 		{
 			InitializeComponent();
-			_layerTypeList = new LayerContainer();
+			_selectableLayerList = new LayerContainer();
 			_previewTargetControl = control;
 			// The control's type must have a public parameterless constructor, because
 			// CreatePreview builds the preview with Activator.CreateInstance.
@@ -103,9 +103,9 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 		private void LoadLayerClass()
 		{
 			// 現在のAppDomainにロードされているすべてのアセンブリを取得
-			Assembly[] all_assms = AppDomain.CurrentDomain.GetAssemblies();
+			Assembly[] allAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 
-			foreach (Assembly assm in all_assms)
+			foreach (Assembly assm in allAssemblies)
 			{
 				// アセンブリ内のファイルを読み込みます
 				string manifestModuleName = assm.ManifestModule.Name;
@@ -118,12 +118,12 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 		private void LoadLayer(Assembly assm)
 		{
 			// アセンブリ内の型を取得します
-			Type[] assm_all_types = assm.GetTypes();
-			foreach (Type t in assm_all_types)
+			Type[] allTypes = assm.GetTypes();
+			foreach (Type t in allTypes)
 			{
 				// Only public, concrete classes that implement IBaseDesignLayer are instantiated
 				// as layer candidates.
-				if (t.IsClass && t.IsClass && t.IsPublic && !t.IsAbstract && t.GetInterface(typeof(IBaseDesignLayer).FullName) != null)
+				if (t.IsClass && t.IsPublic && !t.IsAbstract && t.GetInterface(typeof(IBaseDesignLayer).FullName) != null)
 				{
 					AddLayerList(t);
 				}
@@ -162,7 +162,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 					}
 				}
 			}
-			if (_layerTypeList.AddLayer(layer, _previewControl))
+			if (_selectableLayerList.AddLayer(layer, _previewControl))
 			{
 				selectableLayerListView.Items.Add(layer.LayerName);
 			}
@@ -176,8 +176,8 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 				{
 					return;
 				}
-				// The list row's index is used as the index into _layerTypeList.LayerList. This
-				// holds only while both keep the same order.
+				// The list row's index is used as the index into _selectableLayerList.LayerList.
+				// This holds only while both keep the same order.
 				int index = selectableLayerListView.SelectedItems[0].Index;
 				if (-1 != index)
 				{
@@ -185,12 +185,12 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 					{
 						return;
 					}
-					IBaseDesignLayer layer = _layerTypeList.LayerList[index];
+					IBaseDesignLayer layer = _selectableLayerList.LayerList[index];
 					if (((ISupportLayer)_previewControl).AddLayer(layer))
 					{
 						// The layer moves from the selectable container to the preview. Both lists
 						// are then redrawn from their sources.
-						_layerTypeList.RemoveLayer(layer);
+						_selectableLayerList.RemoveLayer(layer);
 						ResetListView(index, selectableLayerListView);
 					}
 				}
@@ -208,7 +208,6 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 				int index = selectedLayerListView.SelectedItems[0].Index;
 				if (-1 != index)
 				{
-					string text = selectedLayerListView.SelectedItems[0].Text;
 					if (!(_previewControl is ISupportLayer))
 					{
 						return;
@@ -218,7 +217,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 					IBaseDesignLayer layer = ((ISupportLayer)_previewControl).LayerList[index];
 					if (((ISupportLayer)_previewControl).RemoveLayer(layer))
 					{
-						_layerTypeList.AddLayer(layer, _previewControl);
+						_selectableLayerList.AddLayer(layer, _previewControl);
 
 						// 削除しているレイヤーがBaseViewにある時、その表示をリセットする
 						// ここはたぶん表示がラジオボタンとチェックボックスの時にだけおきるはず
@@ -245,7 +244,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 		private void RedrawSelectableLayerView()
 		{
 			selectableLayerListView.Items.Clear();
-			foreach (IBaseDesignLayer layer in _layerTypeList.LayerList)
+			foreach (IBaseDesignLayer layer in _selectableLayerList.LayerList)
 			{
 				selectableLayerListView.Items.Add(layer.LayerName);
 			}
@@ -290,14 +289,13 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 			// The top row, index 0, cannot move up.
 			if (0 < selectedIndex)
 			{
-				// 上げるレイヤー名
-				string set_layerName = selectedLayerListView.SelectedItems[0].Text;
-				// 一つ上のレイヤー名
 				if (!(_previewControl is ISupportLayer))
 				{
 					return;
 				}
+				// 上げるレイヤー名
 				string selectedLayerName1 = selectedLayerListView.Items[selectedIndex].Text;
+				// 一つ上のレイヤー名
 				string selectedLayerName2 = selectedLayerListView.Items[selectedIndex - 1].Text;
 				// The z-orders are swapped in the preview first. The view rows move only if the
 				// swap succeeded.
@@ -305,7 +303,7 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 				{
 					// 上げたレイヤーの下には繰り下がった一つ上のレイヤーが入る
 					selectedLayerListView.Items.RemoveAt(selectedIndex);
-					selectedLayerListView.Items.Insert(selectedIndex - 1, set_layerName);
+					selectedLayerListView.Items.Insert(selectedIndex - 1, selectedLayerName1);
 					selectedLayerListView.Items[selectedIndex - 1].Selected = true;
 				}
 			}
@@ -324,20 +322,19 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface
 			if (-1 != selectedIndex && selectedIndex < selectedLayerListView.Items.Count - 1)
 			{
 
-				// 下げるレイヤー名
-				string set_layerName = selectedLayerListView.SelectedItems[0].Text;
-				// 一つ下のレイヤー名
 				if (!(_previewControl is ISupportLayer))
 				{
 					return;
 				}
+				// 下げるレイヤー名
 				string selectedLayerName1 = selectedLayerListView.Items[selectedIndex].Text;
+				// 一つ下のレイヤー名
 				string selectedLayerName2 = selectedLayerListView.Items[selectedIndex + 1].Text;
 				if (((ISupportLayer)_previewControl).ReplaceLayer(selectedLayerName1, selectedLayerName2))
 				{
 					// 下げたレイヤーの上には繰り上がった一つ下のレイヤーが入る
 					selectedLayerListView.Items.RemoveAt(selectedIndex);
-					selectedLayerListView.Items.Insert(selectedIndex + 1, set_layerName);
+					selectedLayerListView.Items.Insert(selectedIndex + 1, selectedLayerName1);
 					selectedLayerListView.Items[selectedIndex + 1].Selected = true;
 				}
 			}
