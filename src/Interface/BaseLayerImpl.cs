@@ -14,10 +14,10 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		/// The z-order is the drawing position. LayerContainer keeps it equal to the list index,
 		/// starting at 0.
 		/// </summary>
-		private int _layerZOrder;
+		private int _layerZOreder;
 		private readonly string _layerName;
 		private readonly string _layerFullName;
-		private string _groupName;
+		private string _groupeName;
 
 		private bool _enableLayer = true;
 
@@ -57,22 +57,22 @@ namespace CALVETIX.DALTEDOR.JalnoVio.LayerInterface.Interface
 		{
 			get
 			{
-				return _layerZOrder;
+				return _layerZOreder;
 			}
 			set
 			{
-				_layerZOrder = value;
+				_layerZOreder = value;
 			}
 		}
 		string IBaseDesignLayer.GroupName
 		{
 			get
 			{
-				return _groupName;
+				return _groupeName;
 			}
 			set
 			{
-				_groupName = value;
+				_groupeName = value;
 			}
 		}
 		bool IBaseDesignLayer.EnableLayer
